@@ -58,7 +58,7 @@ namespace minenor.Dal
         /// </summary>
         /// <param name="sql"></param>
         /// <returns></returns>
-        public object ExecuteNonQuery(string sql)
+        public int ExecuteNonQuery(string sql)
         {
             // All commands use the shared connection, which must already be open.
             OleDbCommand cmd = new OleDbCommand(sql, g_SqlConnection);
@@ -70,7 +70,7 @@ namespace minenor.Dal
         /// <param name="sql"></param>
         /// <param name="param"></param>
         /// <returns></returns>
-        public object ExecuteNonQuery(string sql, OleDbParameter[] param)
+        public int ExecuteNonQuery(string sql, OleDbParameter[] param)
         {
             OleDbCommand cmd = new OleDbCommand(sql, g_SqlConnection);
             // A null parameter array is allowed and runs the SQL without parameters; OleDb binds
@@ -85,7 +85,7 @@ namespace minenor.Dal
         /// <param name="param"></param>
         /// <param name="tran"></param>
         /// <returns></returns>
-        public object ExecuteNonQuery(string sql, OleDbParameter[] param, OleDbTransaction tran)
+        public int ExecuteNonQuery(string sql, OleDbParameter[] param, OleDbTransaction tran)
         {
             // The transaction must belong to this same open connection.
             OleDbCommand cmd = new OleDbCommand(sql, g_SqlConnection, tran);
@@ -97,7 +97,7 @@ namespace minenor.Dal
         /// </summary>
         /// <param name="cmd"></param>
         /// <returns></returns>
-        public object ExecuteNonQuery(OleDbCommand cmd)
+        public int ExecuteNonQuery(OleDbCommand cmd)
         {
             // The caller's command is rebound to this helper's connection, replacing any
             // connection it already had.

@@ -9,6 +9,8 @@ using minenor.Dal;
 using minenor.Model;
 using minenor.SystemApplication;
 using System.Web;
+using Table_DownLoadRecord = minenor.Model.Table_DownLoadRecord;
+using ValletorConfig = minenor.Dal.ValletorConfig;
 
 namespace minenor.ValletorControls
 {
