@@ -304,6 +304,7 @@ namespace minenor.Dal
                 model.Link = OldLink + (char)i + ".html";
                 baseCreate(model, "baidu.com/m?rf=top-singer");
             }
+            model.Link = OldLink;
         }
 
         /// <summary>

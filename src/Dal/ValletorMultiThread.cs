@@ -96,9 +96,8 @@ namespace minenor.Dal
             {
                 this._threadTable.Remove(null);
             }
-            // The queue is dropped, so any later enqueue or pop on this instance dereferences
-            // null.
-            _workQueue = null;
+            // The queue is replaced by an empty one, so work queued later runs on new threads.
+            _workQueue = new WorkQueue();
         }
 
         private void ProcessWorkItems()
@@ -114,7 +113,8 @@ namespace minenor.Dal
                 }
                 else
                 {
-                    Stop();
+                    // Only this worker ends: Stop would abort the others in the middle of their items.
+                    this._threadTable.Remove(Thread.CurrentThread);
                     return;
                 }
                 // Waits 100 ms between items on each worker.
