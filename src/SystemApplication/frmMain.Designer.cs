@@ -42,6 +42,7 @@ namespace minenor.SystemApplication
             // 
             // statusStrip1
             // 
+            this.statusStrip1.AutoSize = false;
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.statusText});
             this.statusStrip1.Location = new System.Drawing.Point(0, 415);
