@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,12 +15,35 @@ namespace minenor.Tests
     /// <summary>Reaches the program's private parts the way a user's click would, and waits for its workers.</summary>
     static class Helpers
     {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Helpers()
+        {
+            Thread ui = new Thread(() => { foreach (Action body in work.GetConsumingEnumerable()) body(); });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+        }
+
+        /// <summary>Runs a test's body on the one thread that owns every window, as the program has one UI thread.</summary>
+        public static void Ui(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         /// <summary>A fresh database and an empty save folder, in the folder that holds data.sql.</summary>
         public static string FreshStart()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             File.Delete("data.mdb");
-            string save = Path.Combine(Path.GetTempPath(), "minenor-" + Guid.NewGuid().ToString("N"));
+            string save = Path.Combine(Environment.CurrentDirectory, "music");
+            if (Directory.Exists(save)) Directory.Delete(save, true);
             Model.ValletorConfig config = new Model.ValletorConfig();
             config.SavePath = save;
             Dal.ValletorConfig.SaveConfig(config);
@@ -44,7 +70,7 @@ namespace minenor.Tests
             {
                 Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Thread.Sleep(20);
             }
         }
 

@@ -19,88 +19,100 @@ namespace minenor.Tests
         [Fact]
         public void RefreshCategoryStoresSingersTwice()
         {
-            ValletorDownLoadMp3 panel = new ValletorDownLoadMp3();
-            using (Helpers.Show(panel))
+            Helpers.Ui(() =>
             {
-                ComboBoxEdit category = Helpers.Field<ComboBoxEdit>(panel, "comboBoxSongType");
-                var link = Helpers.Field<System.Windows.Forms.LinkLabel>(panel, "linkRefresh");
-                Dal.Table_Song songs = new Dal.Table_Song();
-                category.SelectedIndex = 0;
-                for (int i = 0; i < 2; i++)
+                ValletorDownLoadMp3 panel = new ValletorDownLoadMp3();
+                using (Helpers.Show(panel))
                 {
+                    ComboBoxEdit category = Helpers.Field<ComboBoxEdit>(panel, "comboBoxSongType");
+                    var link = Helpers.Field<System.Windows.Forms.LinkLabel>(panel, "linkRefresh");
+                    Dal.Table_Song songs = new Dal.Table_Song();
+                    category.SelectedIndex = 0;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Helpers.Click(panel, "linkRefresh_LinkClicked");
+                        Helpers.Until(() => link.Text == "刷新");
+                        List<Model.Table_Song> singers = songs.getList("歌手列表");
+                        Assert.Equal(10, singers.Count);
+                        Assert.Equal("ZJL", singers.Single(s => s.SongName == "周杰伦").Singer);
+                        Assert.Equal("TAYLOR SWIFT", singers.Single(s => s.SongName == "Taylor Swift").Singer);
+                    }
+                    category.SelectedIndex = 2;
                     Helpers.Click(panel, "linkRefresh_LinkClicked");
                     Helpers.Until(() => link.Text == "刷新");
-                    List<Model.Table_Song> singers = songs.getList("歌手列表");
-                    Assert.Equal(10, singers.Count);
-                    Assert.Equal("ZJL", singers.Single(s => s.SongName == "周杰伦").Singer);
-                    Assert.Equal("TAYLOR SWIFT", singers.Single(s => s.SongName == "Taylor Swift").Singer);
+                    Assert.Equal(new[] { "Taylor Swift", "Adele" }, songs.getList("欧美歌手").Select(s => s.SongName));
+                    Assert.Equal(2, Helpers.Field<System.Windows.Forms.ListBox>(Helpers.Field<ValletorListMenu>(panel, "valletorListMenu1"), "listSinger").Items.Count);
                 }
-                category.SelectedIndex = 2;
-                Helpers.Click(panel, "linkRefresh_LinkClicked");
-                Helpers.Until(() => link.Text == "刷新");
-                Assert.Equal(new[] { "Taylor Swift", "Adele" }, songs.getList("欧美歌手").Select(s => s.SongName));
-                Assert.Equal(2, Helpers.Field<System.Windows.Forms.ListBox>(Helpers.Field<ValletorListMenu>(panel, "valletorListMenu1"), "listSinger").Items.Count);
-            }
+            });
         }
 
         [Fact]
         public void SearchPagesTickAndDownload()
         {
-            ValletorDownLoadMp3 panel = new ValletorDownLoadMp3();
-            using (Helpers.Show(panel))
+            Helpers.Ui(() =>
             {
-                ValletorDownLoadSongList list = Helpers.Field<ValletorDownLoadSongList>(panel, "valletorDownLoadSongList1");
-                GridView view = Helpers.Field<GridView>(list, "gridView2");
-                ValletorDataNavigator navigator = Helpers.Field<ValletorDataNavigator>(list, "valletorDataNavigator1");
-                Helpers.Field<TextEdit>(panel, "txtKey").Text = "周杰伦";
-                Helpers.Click(panel, "btnSeek_Click");
-                Helpers.Until(() => view.RowCount == 30 && list.Enabled);
-                var first = (Model.Table_DownLoadRecord)view.GetRow(0);
-                Assert.Equal(new object[] { 1, "晴天", "周杰伦", "专辑1", "mp3", "3.1 M" },
-                    new object[] { first.ID, first.SongName, first.Singer, first.ClassName, first.DownLoadStyle, first.SongSizeString });
-                Assert.Equal(32, navigator.totalRecord);
+                ValletorDownLoadMp3 panel = new ValletorDownLoadMp3();
+                using (Helpers.Show(panel))
+                {
+                    ValletorDownLoadSongList list = Helpers.Field<ValletorDownLoadSongList>(panel, "valletorDownLoadSongList1");
+                    GridView view = Helpers.Field<GridView>(list, "gridView2");
+                    ValletorDataNavigator navigator = Helpers.Field<ValletorDataNavigator>(list, "valletorDataNavigator1");
+                    Helpers.Field<TextEdit>(panel, "txtKey").Text = "周杰伦";
+                    Helpers.Click(panel, "btnSeek_Click");
+                    Helpers.Until(() => view.RowCount == 30 && list.Enabled);
+                    var first = (Model.Table_DownLoadRecord)view.GetRow(0);
+                    Assert.Equal(new object[] { 1, "晴天", "周杰伦", "专辑1", "mp3", "3.1 M" },
+                        new object[] { first.ID, first.SongName, first.Singer, first.ClassName, first.DownLoadStyle, first.SongSizeString });
+                    Assert.Equal(32, navigator.totalRecord);
 
-                Helpers.Click(navigator, "btnNext_OpenLink");
-                Helpers.Until(() => view.RowCount == 2 && list.Enabled);
-                Assert.Equal("兰亭序", view.GetRowCellValue(0, "SongName"));
+                    Helpers.Click(navigator, "btnNext_OpenLink");
+                    Helpers.Until(() => view.RowCount == 2 && list.Enabled);
+                    Assert.Equal("兰亭序", view.GetRowCellValue(0, "SongName"));
 
-                view.SetRowCellValue(0, "Check", true);
-                view.SetRowCellValue(1, "Check", true);
-                list.barDownLoadAll_ItemClick(null, null);
-                Helpers.Until(() => records.getList(true).Count == 2);
-                Assert.Equal(3100000, new FileInfo(Path.Combine(save, "周杰伦", "兰亭序.mp3")).Length);
-                Assert.Equal(3200000, new FileInfo(Path.Combine(save, "周杰伦", "烟花易冷.mp3")).Length);
-                list.barDownLoadAll_ItemClick(null, null);
-                Assert.Equal(2, records.getList().Count);
-            }
+                    view.SetRowCellValue(0, "Check", true);
+                    view.SetRowCellValue(1, "Check", true);
+                    list.barDownLoadAll_ItemClick(null, null);
+                    Helpers.Until(() => records.getList(true).Count == 2);
+                    Assert.Equal(3100000, new FileInfo(Path.Combine(save, "周杰伦", "兰亭序.mp3")).Length);
+                    Assert.Equal(3200000, new FileInfo(Path.Combine(save, "周杰伦", "烟花易冷.mp3")).Length);
+                    list.barDownLoadAll_ItemClick(null, null);
+                    Assert.Equal(2, records.getList().Count);
+                }
+            });
         }
 
         [Fact]
         public void OtherFileTypeIsSearched()
         {
-            Model.ValletorConfig config = Dal.ValletorConfig.GetConfig();
-            config.FileType = "rm";
-            Dal.ValletorConfig.SaveConfig(config);
-            ValletorDownLoadSongList list = new ValletorDownLoadSongList();
-            using (Helpers.Show(list))
+            Helpers.Ui(() =>
             {
-                list.Key = "刘德华";
-                list.Seek();
-                Assert.Equal("忘情水", Helpers.Field<GridView>(list, "gridView2").GetRowCellValue(0, "SongName"));
-            }
+                Model.ValletorConfig config = Dal.ValletorConfig.GetConfig();
+                config.FileType = "rm";
+                Dal.ValletorConfig.SaveConfig(config);
+                ValletorDownLoadSongList list = new ValletorDownLoadSongList();
+                using (Helpers.Show(list))
+                {
+                    list.Key = "刘德华";
+                    list.Seek();
+                    Assert.Equal("忘情水", Helpers.Field<GridView>(list, "gridView2").GetRowCellValue(0, "SongName"));
+                }
+            });
         }
 
         [Fact]
         public void DownloadAllGathersEveryPage()
         {
-            ValletorDownLoadMp3 panel = new ValletorDownLoadMp3();
-            using (Helpers.Show(panel))
+            Helpers.Ui(() =>
             {
-                Helpers.Field<TextEdit>(panel, "txtKey").Text = "周杰伦";
-                Helpers.Click(panel, "barDownLoadAll_ItemClick");
-                Helpers.Until(() => records.getList(true).Count == 32, 120);
-                Assert.Equal(32, Directory.GetFiles(Path.Combine(save, "周杰伦")).Length);
-            }
+                ValletorDownLoadMp3 panel = new ValletorDownLoadMp3();
+                using (Helpers.Show(panel))
+                {
+                    Helpers.Field<TextEdit>(panel, "txtKey").Text = "周杰伦";
+                    Helpers.Click(panel, "barDownLoadAll_ItemClick");
+                    Helpers.Until(() => records.getList(true).Count == 32, 120);
+                    Assert.Equal(32, Directory.GetFiles(Path.Combine(save, "周杰伦")).Length);
+                }
+            });
         }
 
         private Model.Table_DownLoadRecord Download(string song)

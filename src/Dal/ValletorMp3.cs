@@ -190,9 +190,9 @@ namespace minenor.Dal
                 Uri address = new Uri(new Uri(model.Memo01), temphtml);
                 using (ValletorControls.ValletorWebClient client = new ValletorControls.ValletorWebClient())
                 {
-                    client.DownloadDataAsync(address, model);
                     client.DownloadDataCompleted += new
                     DownloadDataCompletedEventHandler(client_DownloadDataCompleted);
+                    client.DownloadDataAsync(address, model);
                 }
             }
             return Options;

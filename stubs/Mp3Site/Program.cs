@@ -69,7 +69,7 @@ namespace Mp3Site
                 byte[] body = Answer(target);
                 string head = (body == null ? "HTTP/1.1 404 Not Found" : "HTTP/1.1 200 OK") + "\r\n"
                     + "Content-Type: " + (target.Contains("/file/") ? "application/octet-stream" : "text/html; charset=gb2312") + "\r\n"
-                    + "Content-Length: " + (body == null ? 0 : body.Length) + "\r\nConnection: close\r\n\r\n";
+                    + "Content-Length: " + (body == null ? 0 : body.Length) + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n";
                 byte[] headBytes = Encoding.ASCII.GetBytes(head);
                 stream.Write(headBytes, 0, headBytes.Length);
                 if (body != null) stream.Write(body, 0, body.Length);
