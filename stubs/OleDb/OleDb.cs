@@ -12,7 +12,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection : IDisposable
+    public class OleDbConnection
     {
         public OleDbConnection(string connectionString)
         {
@@ -44,8 +44,6 @@ namespace System.Data.OleDb
             if (Sqlite != null) Sqlite.Dispose();
             Sqlite = null;
         }
-
-        public void Dispose() { Close(); }
     }
 
     /// <summary>A type only: nothing in the program begins a transaction.</summary>
