@@ -192,6 +192,7 @@ namespace minenor.Tests
             Assert.Contains("测试", File.ReadAllText(Path.Combine("log", DateTime.Now.ToString("yyyy-MM-dd") + ".log")));
 
             Assert.Equal("ZJL", Dal.ValletorSpellCode.GetSpellCode("周杰伦"));
+            Assert.Equal("ZXY", Dal.ValletorSpellCode.GetSpellCode("张学友"));
             Assert.Equal("BOA1", Dal.ValletorSpellCode.GetSpellCode("BoA1"));
             Assert.Equal("?", Dal.ValletorSpellCode.GetSpellCode("丂"));
         }
