@@ -37,6 +37,7 @@ namespace minenor.Tests
 
             Assert.True(dal.Delete(jay.Id));
             Assert.False(dal.Delete(jay.Id));
+            Assert.True(dal.Create(new Model.Table_Song { SongName = "Taylor Swift", Style = "欧美歌手" }));
             Assert.True(dal.DeleteAll("欧美歌手"));
             Assert.Empty(dal.getList("欧美歌手"));
         }

@@ -41,9 +41,9 @@ namespace minenor.Dal
             cmd.Parameters.Add(new OleDbParameter("@SongSize", model.SongSize));
             cmd.Parameters.Add(new OleDbParameter("@SavePath", model.SavePath));
             cmd.Parameters.Add(new OleDbParameter("@Other", model.Other));
-            // The time is sent as text from DateTime.ToString(), which uses the current culture.
+            // The time is sent as a DateTime, so no culture's text form reaches the database.
             // The read methods cast the column back to DateTime.
-            cmd.Parameters.Add(new OleDbParameter("@DownLoadTime", model.DownLoadTime.ToString()));
+            cmd.Parameters.Add(new OleDbParameter("@DownLoadTime", model.DownLoadTime));
             cmd.Parameters.Add(new OleDbParameter("@Memo01", model.Memo01));
             cmd.Parameters.Add(new OleDbParameter("@Memo02", model.Memo02));
             cmd.Parameters.Add(new OleDbParameter("@Memo03", model.Memo03));
@@ -75,9 +75,8 @@ namespace minenor.Dal
             cmd.Parameters.Add(new OleDbParameter("@SongName", SongName));
             cmd.Parameters.Add(new OleDbParameter("@Singer", Singer));
             bool a;
-            // This returns true only for a count of exactly 1. With zero matches, or with two or
-            // more duplicate rows, it returns false.
-            if ((int)helper.ExecuteScalar(cmd) == 1)
+            // True for one matching row or more, so duplicate rows also count as existing.
+            if ((int)helper.ExecuteScalar(cmd) > 0)
             {
                 a = true;
             }
@@ -144,7 +143,7 @@ namespace minenor.Dal
             cmd.Parameters.Add(new OleDbParameter("@SongSize", model.SongSize));
             cmd.Parameters.Add(new OleDbParameter("@SavePath", model.SavePath));
             cmd.Parameters.Add(new OleDbParameter("@Other", model.Other));
-            cmd.Parameters.Add(new OleDbParameter("@DownLoadTime", model.DownLoadTime.ToString()));
+            cmd.Parameters.Add(new OleDbParameter("@DownLoadTime", model.DownLoadTime));
             cmd.Parameters.Add(new OleDbParameter("@Memo01", model.Memo01));
             cmd.Parameters.Add(new OleDbParameter("@Memo02", model.Memo02));
             cmd.Parameters.Add(new OleDbParameter("@Memo03", model.Memo03));

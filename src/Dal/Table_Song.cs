@@ -31,7 +31,7 @@ namespace minenor.Dal
             myCommand.Parameters.Add(new OleDbParameter("@SongByte", model.SongByte));
             myCommand.Parameters.Add(new OleDbParameter("@SongStyle", model.SongStyle));
             myCommand.Parameters.Add(new OleDbParameter("@DownLoadSpeed", model.DownLoadSpeed));
-            myCommand.Parameters.Add(new OleDbParameter("@CreateTime", model.CreateTime.ToString()));
+            myCommand.Parameters.Add(new OleDbParameter("@CreateTime", model.CreateTime));
             bool returnValue = (helper.ExecuteNonQuery(myCommand) == 1);
             helper.Close();
             return returnValue;
@@ -49,7 +49,7 @@ namespace minenor.Dal
             OleDbCommand myCommand = new OleDbCommand(strSql.ToString());
             myCommand.Parameters.Add(new OleDbParameter("@SongName", SongName));
             myCommand.Parameters.Add(new OleDbParameter("@Style", Style));
-            bool returnValue = ((int)helper.ExecuteScalar(myCommand) == 1);
+            bool returnValue = ((int)helper.ExecuteScalar(myCommand) > 0);
             helper.Close();
             return returnValue;
         }
@@ -264,7 +264,7 @@ namespace minenor.Dal
             strSql.Append("delete from Table_Song where Style=@Style ");
             OleDbCommand myCommand = new OleDbCommand(strSql.ToString());
             myCommand.Parameters.Add(new OleDbParameter("@Style", Style));
-            bool returnValue = (helper.ExecuteNonQuery(myCommand) == 1);
+            bool returnValue = (helper.ExecuteNonQuery(myCommand) > 0);
             helper.Close();
             return returnValue;
         }

@@ -47,16 +47,20 @@ namespace minenor.Dal
             // first Pop.
             _workQueue.Push(workItem);
 
-            for (int i = 0; i < _threadTable.Count; i++)
+            // The thread list is shared with the workers, which remove themselves from it.
+            lock (lockObj)
             {
-                // 移除所有已经取消的线程
-               this._threadTable.Remove(null);
-            }
+                for (int i = 0; i < _threadTable.Count; i++)
+                {
+                    // 移除所有已经取消的线程
+                   this._threadTable.Remove(null);
+                }
 
-            // 线程数量还可以创建线程
-            if (MaxThreadCount > _threadTable.Count)
-            {
-                StartThread();
+                // 线程数量还可以创建线程
+                if (MaxThreadCount > _threadTable.Count)
+                {
+                    StartThread();
+                }
             }
         }
 
@@ -82,19 +86,22 @@ namespace minenor.Dal
         /// </summary>
         public void Stop()
         {
-            for (int i = 0; i < this._threadTable.Count; i++)
+            lock (lockObj)
             {
-                if (this._threadTable[i] != null)
+                for (int i = 0; i < this._threadTable.Count; i++)
                 {
-                    // Abort raises ThreadAbortException in each worker, and the download in
-                    // progress is cut off mid-callback.
-                    this._threadTable[i].Abort();
-                    this._threadTable[i] = null;
+                    if (this._threadTable[i] != null)
+                    {
+                        // Abort raises ThreadAbortException in each worker, and the download in
+                        // progress is cut off mid-callback.
+                        this._threadTable[i].Abort();
+                        this._threadTable[i] = null;
+                    }
                 }
-            }
-            for (int i = 0; i < this._threadTable.Count; i++)
-            {
-                this._threadTable.Remove(null);
+                for (int i = 0; i < this._threadTable.Count; i++)
+                {
+                    this._threadTable.Remove(null);
+                }
             }
             // The queue is replaced by an empty one, so work queued later runs on new threads.
             _workQueue = new WorkQueue();
@@ -114,7 +121,7 @@ namespace minenor.Dal
                 else
                 {
                     // Only this worker ends: Stop would abort the others in the middle of their items.
-                    this._threadTable.Remove(Thread.CurrentThread);
+                    lock (lockObj) this._threadTable.Remove(Thread.CurrentThread);
                     return;
                 }
                 // Waits 100 ms between items on each worker.
