@@ -64,6 +64,9 @@ namespace minenor.Tests
                 Helpers.Click(navigator, "btnFirst_OpenLink");
                 Assert.Equal(1, clicked);
                 Assert.Equal("1", Helpers.Field<TextEdit>(navigator, "txtCurrentPage").Text);
+                navigator.totalRecord = 0;
+                navigator.drawControl();
+                Assert.False(next.Enabled || last.Enabled);
             });
         }
 

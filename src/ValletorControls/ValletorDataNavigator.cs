@@ -82,7 +82,7 @@ namespace minenor.ValletorControls
             this.btnPre.Enabled = currentPage > 1;
             this.btnFirst.Enabled = currentPage != 1;
             this.btnNext.Enabled = currentPage < pageCount;
-            this.btnLast.Enabled = currentPage != pageCount;
+            this.btnLast.Enabled = currentPage != pageCount && pageCount > 0;
             this.txtCurrentPage.Text = currentPage.ToString();
             this.lblTotalRecord.Text = string.Format("共计{0}条记录", this.totalRecord);
         

@@ -82,7 +82,7 @@ namespace minenor.ValletorControls
             if (!bgRefresh.IsBusy && comboBoxSongType.Text != "请选择")
             {
                 this.linkRefresh.Text = "正在刷新...";
-                bgRefresh.RunWorkerAsync(comboBoxSongType.Text);
+                bgRefresh.RunWorkerAsync(comboBoxSongType.SelectedItem);
 
             }
         }
@@ -99,9 +99,9 @@ namespace minenor.ValletorControls
 
         private void bgRefresh_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // SelectedItem is read from the worker thread here rather than passed as the argument.
-            ValletorLink header = (ValletorLink)this.comboBoxSongType.SelectedItem;
-            // Switches on the combo box text passed in; text matching none of these cases does
+            // SelectedItem is passed as the argument, so the worker does not touch the combo box.
+            ValletorLink header = (ValletorLink)e.Argument;
+            // Switches on the item's text; text matching none of these cases does
             // nothing. The last three cases all call SongerTop200.
             switch (e.Argument.ToString())
             {
@@ -255,7 +255,11 @@ namespace minenor.ValletorControls
             switch (type)
             {
                 case 下载类型.下载所选:
-                    list = valletorDownLoadSongList1.GetDownLoadList();
+                    // The song list is read on the UI thread, as txtKey is in GetAllDownLoadData.
+                    this.Invoke(new EventHandler((ac, s) =>
+                    {
+                        list = valletorDownLoadSongList1.GetDownLoadList();
+                    }));
                     break;
                 case 下载类型.全部下载:
                     list = GetAllDownLoadData();
@@ -314,6 +318,7 @@ namespace minenor.ValletorControls
                 {
                     this.Enabled = true;
                 }));
+            if (e.Error != null) XtraMessageBox.Show(e.Error.Message);
         }
 
         public enum 下载类型

@@ -99,8 +99,11 @@ namespace minenor.ValletorControls
             // When no count is found the navigator keeps its previous total and is not redrawn.
             if (countMacth.Value != null && countMacth.Value != "")
             {
-                this.valletorDataNavigator1.totalRecord = Convert.ToInt32(countMacth.Value);
-                this.valletorDataNavigator1.drawControl();
+                this.valletorDataNavigator1.Invoke(new EventHandler((s, _e) =>
+                {
+                    this.valletorDataNavigator1.totalRecord = Convert.ToInt32(countMacth.Value);
+                    this.valletorDataNavigator1.drawControl();
+                }));
             }
             Html = ValletorCommon.CutHtml(Html, "<table class=\"table-song-list\" cellspacing=\"0\" cellpadding=\"0\" border=\"0\">", "</table>");
             // Tabs and line breaks are removed because the row and cell patterns use '.', which
@@ -200,7 +203,7 @@ namespace minenor.ValletorControls
 
         private void barSettings_ItemClick(object sender, ItemClickEventArgs e)
         {
-            new frmConfig().ShowDialog();
+            using (frmConfig form = new frmConfig()) form.ShowDialog();
         }
 
         private void valletorDataNavigator1_DataNavigatorClicked(object sender, EventArgs e)
@@ -216,13 +219,13 @@ namespace minenor.ValletorControls
 
         private void bgWork_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The whole body, including the network call in Seek, runs on the UI thread through
-            // Invoke; the control stays disabled until RunWorkerCompleted sets Enabled back.
+            // Only disabling goes through Invoke; Seek's network call runs on this worker thread.
+            // The control stays disabled until RunWorkerCompleted sets Enabled back.
             this.Invoke(new EventHandler((s, _e) =>
             {
                 this.Enabled = false;
-                this.Seek();//加载列表
             }));
+            this.Seek();//加载列表
         }
 
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -231,6 +234,7 @@ namespace minenor.ValletorControls
             {
                 this.Enabled = true;
             }));
+            if (e.Error != null) DevExpress.XtraEditors.XtraMessageBox.Show(e.Error.Message);
         }
 
         private void barStop_ItemClick(object sender, ItemClickEventArgs e)
