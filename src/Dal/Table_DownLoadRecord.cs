@@ -49,17 +49,9 @@ namespace minenor.Dal
             cmd.Parameters.Add(new OleDbParameter("@Memo03", model.Memo03));
             cmd.Parameters.Add(new OleDbParameter("@Memo04", model.Memo04));
             cmd.Parameters.Add(new OleDbParameter("@Memo05", model.Memo05));
-            bool a;
-            if (helper.ExecuteNonQuery(cmd) == 1)
-            {
-                a = true;
-            }
-            else
-            {
-                a = false;
-            }
+            bool returnValue = (helper.ExecuteNonQuery(cmd) == 1);
             helper.Close();
-            return a;
+            return returnValue;
         }
         /// <summary>
         /// Singer and SongName together identify a record for the exists check, UpdateStatus and
@@ -74,18 +66,10 @@ namespace minenor.Dal
             OleDbCommand cmd = new OleDbCommand(strSql.ToString());
             cmd.Parameters.Add(new OleDbParameter("@SongName", SongName));
             cmd.Parameters.Add(new OleDbParameter("@Singer", Singer));
-            bool a;
             // True for one matching row or more, so duplicate rows also count as existing.
-            if ((int)helper.ExecuteScalar(cmd) > 0)
-            {
-                a = true;
-            }
-            else
-            {
-                a = false;
-            }
+            bool returnValue = ((int)helper.ExecuteScalar(cmd) > 0);
             helper.Close();
-            return a;
+            return returnValue;
         }
         /// <summary>
         /// This returns true only when exactly one row matches. If the pair is duplicated, every
@@ -104,17 +88,9 @@ namespace minenor.Dal
             cmd.Parameters.Add(new OleDbParameter("@Status", Status));
             cmd.Parameters.Add(new OleDbParameter("@SongName", SongName));
             cmd.Parameters.Add(new OleDbParameter("@Singer", Singer));
-            bool a;
-            if (helper.ExecuteNonQuery(cmd) == 1)
-            {
-                a = true;
-            }
-            else
-            {
-                a = false;
-            }
+            bool returnValue = (helper.ExecuteNonQuery(cmd) == 1);
             helper.Close();
-            return a;
+            return returnValue;
         }
         /// <summary>
         /// 更新一条数据
@@ -154,17 +130,9 @@ namespace minenor.Dal
             cmd.Parameters.Add(new OleDbParameter("@Status", model.Status));
             cmd.Parameters.Add(new OleDbParameter("@SongName", model.SongName));
             cmd.Parameters.Add(new OleDbParameter("@Singer", model.Singer));
-            bool a;
-            if (helper.ExecuteNonQuery(cmd) == 1)
-            {
-                a = true;
-            }
-            else
-            {
-                a = false;
-            }
+            bool returnValue = (helper.ExecuteNonQuery(cmd) == 1);
             helper.Close();
-            return a;
+            return returnValue;
         }
         /// <summary>
         ///  获取数据列表
@@ -329,17 +297,9 @@ namespace minenor.Dal
             strSql.Append(" where ID=@ID");
             OleDbCommand cmd = new OleDbCommand(strSql.ToString());
             cmd.Parameters.Add(new OleDbParameter("@ID", ID));
-            bool a;
-            if (helper.ExecuteNonQuery(cmd)==1)
-            {
-                a= true;
-            }
-            else
-            {
-                a = false;
-            }
+            bool returnValue = (helper.ExecuteNonQuery(cmd) == 1);
             helper.Close();
-            return a;
+            return returnValue;
         }
         #endregion  BasicMethod
     }
