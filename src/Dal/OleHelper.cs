@@ -24,9 +24,9 @@ namespace minenor.Dal
         {
             get { return g_Transaction; }
         }
-        public OleHelper(string connectingString)
+        public OleHelper(string connectionString)
         {
-            this._ConnectionString = connectingString;
+            this._ConnectionString = connectionString;
         }
         public OleHelper()
         {

@@ -60,13 +60,13 @@ namespace minenor.Dal
             int FileType = 0;
             int TotalCount = 0;
             int TotalSong = 1;
-            int WhiteCount = 500;
+            int WhileCount = 500;
             int CurrentIndex = 0;
             //记录当前页  
             CurrentIndex = CurrentIndex < 1 ? 1 : CurrentIndex;
             while (TotalCount < TotalSong)
             {
-                if (WhiteCount < 0) { break; }
+                if (WhileCount < 0) { break; }
                 switch (ValletorConfig.GetConfig().FileType.ToLower())
                 {
                     case "mp3":
@@ -83,10 +83,10 @@ namespace minenor.Dal
                 string Html = ValletorCommon.GetHtml("http://mp3.baidu.com/m?lm=" + FileType + "&f=ms&rn=&tn=baidump3&ct=134217728&word=" + HttpUtility.UrlEncode(Key, Encoding.GetEncoding("gb2312")) + "&pn=" + (CurrentIndex - 1) * 30);
                 string tempHtml = ValletorCommon.CutHtml(Html, "<span class=\"nums\">", "</span>");
                 tempHtml = ValletorCommon.CutHtml(tempHtml, "找到相关结果", "个").Replace("约", "").Replace(",", "");
-                Match match0 = Regex.Match(tempHtml, @"\d{1,9}");
-                if (match0.Value != null && match0.Value != "")
+                Match countMatch = Regex.Match(tempHtml, @"\d{1,9}");
+                if (countMatch.Value != null && countMatch.Value != "")
                 {
-                    TotalSong = Convert.ToInt32(match0.Value);
+                    TotalSong = Convert.ToInt32(countMatch.Value);
                     //记录总数 
                 }
                 Html = ValletorCommon.CutHtml(Html, "<table class=\"table-song-list\" cellspacing=\"0\" " +
@@ -114,7 +114,7 @@ namespace minenor.Dal
                     }
                 }
                 System.Threading.Thread.Sleep(100);
-                WhiteCount--;
+                WhileCount--;
             }
             return list;
         }

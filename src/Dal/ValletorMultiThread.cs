@@ -24,9 +24,9 @@ namespace minenor.Dal
         {
         }
 
-        public ValletorMultiThread(int maxThreadCouont, int minThreadCount, int idleTimeout)
+        public ValletorMultiThread(int maxThreadCount, int minThreadCount, int idleTimeout)
         {
-            this.MaxThreadCount = maxThreadCouont;
+            this.MaxThreadCount = maxThreadCount;
             this.MinThreadCount = minThreadCount;
             this.IdleTimeout = idleTimeout;
             this._threadTable = new List<Thread>();

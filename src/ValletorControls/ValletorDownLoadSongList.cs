@@ -95,13 +95,13 @@ namespace minenor.ValletorControls
             countString = ValletorCommon.CutHtml(countString, "找到相关结果", "个").Replace("约", "").Replace(",", "");
             // At most nine digits are taken, so the value always fits in an int for
             // Convert.ToInt32.
-            Match countMacth = Regex.Match(countString, @"\d{1,9}");
+            Match countMatch = Regex.Match(countString, @"\d{1,9}");
             // When no count is found the navigator keeps its previous total and is not redrawn.
-            if (countMacth.Value != null && countMacth.Value != "")
+            if (countMatch.Value != null && countMatch.Value != "")
             {
                 this.valletorDataNavigator1.Invoke(new EventHandler((s, _e) =>
                 {
-                    this.valletorDataNavigator1.totalRecord = Convert.ToInt32(countMacth.Value);
+                    this.valletorDataNavigator1.totalRecord = Convert.ToInt32(countMatch.Value);
                     this.valletorDataNavigator1.drawControl();
                 }));
             }
