@@ -227,7 +227,7 @@ namespace minenor.ValletorControls
             // txtKey must be read on the UI thread; Invoke blocks until the delegate has run, so
             // Key is set before the search call below.
             txtKey.Invoke(new EventHandler(
-                (e, s) =>
+                (s, _e) =>
                     {
                         Key = txtKey.Text;
                     }));
@@ -244,7 +244,7 @@ namespace minenor.ValletorControls
         {
 
             this.Invoke(new EventHandler(
-                (aa,s) =>
+                (s, _e) =>
                     {
                         this.Enabled = false;
                     }));
@@ -256,7 +256,7 @@ namespace minenor.ValletorControls
             {
                 case 下载类型.下载所选:
                     // The song list is read on the UI thread, as txtKey is in GetAllDownLoadData.
-                    this.Invoke(new EventHandler((ac, s) =>
+                    this.Invoke(new EventHandler((s, _e) =>
                     {
                         list = valletorDownLoadSongList1.GetDownLoadList();
                     }));
@@ -267,7 +267,7 @@ namespace minenor.ValletorControls
 
             }
             this.Invoke(new EventHandler(
-                (ab, s) =>
+                (s, _e) =>
                 {
                     this.Enabled = true;
                 }));
@@ -314,7 +314,7 @@ namespace minenor.ValletorControls
         private void bgWorkDownLoad_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.Invoke(new EventHandler(
-                (t, s) =>
+                (s, _e) =>
                 {
                     this.Enabled = true;
                 }));
