@@ -42,32 +42,15 @@ namespace minenor.ValletorControls
 
         public delegate void valletorEventHandler(object sender, ValletorEventArgs e);
 
-        private valletorEventHandler _valletorEventHandler = null;
-
-        public event valletorEventHandler OnEvent
-        {
-            // Synchronized locks on this instance, so add and remove never interleave and lose a
-            // concurrent subscription.
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add
-            {
-                this._valletorEventHandler = (valletorEventHandler)Delegate.Combine(this._valletorEventHandler, value);
-            }
-
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove
-            {
-                this._valletorEventHandler = (valletorEventHandler)Delegate.Remove(this._valletorEventHandler, value);
-            }
-        }
+        public event valletorEventHandler OnEvent;
 
         protected virtual void OnValletorEvent(ValletorEventArgs e)
         {
-            // Checked against the field rather than a local copy, so a handler removed on another
+            // Checked against the event rather than a local copy, so a handler removed on another
             // thread between the check and the call can leave it null.
-            if (this._valletorEventHandler != null)
+            if (this.OnEvent != null)
             {
-                this._valletorEventHandler(this, e);
+                this.OnEvent(this, e);
             }
         }
 
