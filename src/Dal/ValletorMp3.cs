@@ -174,7 +174,6 @@ namespace minenor.Dal
         public bool DownLoadFile(Model.Table_DownLoadRecord model)
         {
             string temphtml = ValletorCommon.GetHtml(model.Memo01);
-            bool Options = false;
             if (temphtml.Trim() != ""
                 && model.SavePath != "")
             {
@@ -195,7 +194,7 @@ namespace minenor.Dal
                     client.DownloadDataAsync(address, model);
                 }
             }
-            return Options;
+            return false;
         }
 
         private void client_DownloadDataCompleted(object sender, DownloadDataCompletedEventArgs e)
@@ -299,9 +298,9 @@ namespace minenor.Dal
             minenor.Dal.Table_Song dal = new minenor.Dal.Table_Song();
             dal.DeleteAll(model.Text);
             string OldLink = model.Link;
-            for (int i = 65; i <= 90; i++)
+            for (char letter = 'A'; letter <= 'Z'; letter++)
             {
-                model.Link = OldLink + (char)i + ".html";
+                model.Link = OldLink + letter + ".html";
                 baseCreate(model, "baidu.com/m?rf=top-singer");
             }
             model.Link = OldLink;

@@ -54,8 +54,8 @@ namespace minenor.Dal
             int ib;
 
 
-            ia = (short)(strChar[0]);
-            ib = (short)(strChar[1]);
+            ia = strChar[0];
+            ib = strChar[1];
             // The two bytes combine big-endian. For example, bytes 176 and 161 give 176*256+161 =
             // 45217.
             iCnChar = ia * 256 + ib;
