@@ -71,11 +71,11 @@ namespace minenor.Tests
 
                     view.SetRowCellValue(0, "Check", true);
                     view.SetRowCellValue(1, "Check", true);
-                    list.barDownLoadAll_ItemClick(null, null);
+                    list.barDownLoadSelect_ItemClick(null, null);
                     Helpers.Until(() => records.getList(true).Count == 2);
                     Assert.Equal(3100000, new FileInfo(Path.Combine(save, "周杰伦", "兰亭序.mp3")).Length);
                     Assert.Equal(3200000, new FileInfo(Path.Combine(save, "周杰伦", "烟花易冷.mp3")).Length);
-                    list.barDownLoadAll_ItemClick(null, null);
+                    list.barDownLoadSelect_ItemClick(null, null);
                     Assert.Equal(2, records.getList().Count);
                 }
             });

@@ -39,7 +39,7 @@ namespace minenor.ValletorControls
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.barDownLoadAll = new DevExpress.XtraBars.BarButtonItem();
+            this.barDownLoadSelect = new DevExpress.XtraBars.BarButtonItem();
             this.barCheckAll = new DevExpress.XtraBars.BarCheckItem();
             this.barSettings = new DevExpress.XtraBars.BarButtonItem();
             this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
@@ -160,18 +160,18 @@ namespace minenor.ValletorControls
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Form = this;
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.barDownLoadAll,
+            this.barDownLoadSelect,
             this.barCheckAll,
             this.barSettings,
             this.barStop});
             this.barManager1.MaxItemId = 5;
             // 
-            // barDownLoadAll
+            // barDownLoadSelect
             // 
-            this.barDownLoadAll.Caption = "下载所选";
-            this.barDownLoadAll.Id = 1;
-            this.barDownLoadAll.Name = "barDownLoadAll";
-            this.barDownLoadAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barDownLoadAll_ItemClick);
+            this.barDownLoadSelect.Caption = "下载所选";
+            this.barDownLoadSelect.Id = 1;
+            this.barDownLoadSelect.Name = "barDownLoadSelect";
+            this.barDownLoadSelect.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barDownLoadSelect_ItemClick);
             // 
             // barCheckAll
             // 
@@ -190,7 +190,7 @@ namespace minenor.ValletorControls
             // popupMenu1
             // 
             this.popupMenu1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.barDownLoadAll),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barDownLoadSelect),
             new DevExpress.XtraBars.LinkPersistInfo(this.barCheckAll),
             new DevExpress.XtraBars.LinkPersistInfo(this.barSettings),
             new DevExpress.XtraBars.LinkPersistInfo(this.barStop)});
@@ -269,7 +269,7 @@ namespace minenor.ValletorControls
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraBars.PopupMenu popupMenu1;
-        public DevExpress.XtraBars.BarButtonItem barDownLoadAll;
+        public DevExpress.XtraBars.BarButtonItem barDownLoadSelect;
         private DevExpress.XtraBars.BarCheckItem barCheckAll;
         private DevExpress.XtraBars.BarButtonItem barSettings;
         private ValletorDataNavigator valletorDataNavigator1;

@@ -31,7 +31,7 @@ namespace minenor.ValletorControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void barDownLoadAll_ItemClick(object sender, ItemClickEventArgs e)
+        public void barDownLoadSelect_ItemClick(object sender, ItemClickEventArgs e)
         {
             this.OnValletorEvent(new ValletorEventArgs(null, "downLoad"));
         }
@@ -86,9 +86,9 @@ namespace minenor.ValletorControls
                     break;
             }
             List<Table_DownLoadRecord> SongList = new List<Table_DownLoadRecord>();
-            // The keyword is URL-encoded as GB2312 and the offset is 30 rows per page, matching
-            // the navigator's pageSize; page 3 requests pn=60.
-            string Html = ValletorCommon.GetHtml("http://mp3.baidu.com/m?lm=" + type + "&f=ms&rn=&tn=baidump3&ct=134217728&word=" + HttpUtility.UrlEncode(Key, Encoding.GetEncoding("gb2312")) + "&pn=" + (Page - 1) * 30);
+            // The keyword is URL-encoded as GB2312 and the offset counts the navigator's pageSize
+            // rows per page (30); page 3 requests pn=60.
+            string Html = ValletorCommon.GetHtml("http://mp3.baidu.com/m?lm=" + type + "&f=ms&rn=&tn=baidump3&ct=134217728&word=" + HttpUtility.UrlEncode(Key, Encoding.GetEncoding("gb2312")) + "&pn=" + (Page - 1) * valletorDataNavigator1.pageSize);
             string countString = ValletorCommon.CutHtml(Html, "<span class=\"nums\">", "</span>");
             // Strips "约" and thousands commas so that, for example, "约1,234" becomes "1234" before
             // the digit match.
@@ -146,7 +146,7 @@ namespace minenor.ValletorControls
 
         /// <summary>
         /// Maps cells by position: 1 name, 2 singer, 3 album, 6 download link, 7 format, 8 size;
-        /// cells 0, 4 and 5 are ignored. A row with fewer cells leaves the later fields null.
+        /// cells 0, 4 and 5 are ignored. A row with fewer cells leaves the later fields empty.
         /// </summary>
         private Table_DownLoadRecord GetModel(string Html)
         {
@@ -154,7 +154,7 @@ namespace minenor.ValletorControls
             Table_DownLoadRecord model = new Table_DownLoadRecord();
             // Accepts double-quoted, single-quoted or unquoted href values; all three capture into
             // the same "href" group.
-            string _href = @"<a[^>]*href=(""(?<href>[^""]*)""|'(?<href>[^']*)'|(?<href>[^\s>]*))[^>]*>(?<text>[\s\S]*?)</a>";
+            string pattern = @"<a[^>]*href=(""(?<href>[^""]*)""|'(?<href>[^']*)'|(?<href>[^\s>]*))[^>]*>(?<text>[\s\S]*?)</a>";
             for (int i = 0; i < collection.Count; i++)
             {
                 switch (i)
@@ -171,7 +171,7 @@ namespace minenor.ValletorControls
                     case 6: //下载链接
                         // Only the first link in the cell is used; with no link the group value is
                         // an empty string.
-                        model.Memo01 = Regex.Match(collection[i].Value, _href).Groups["href"].Value;
+                        model.Memo01 = Regex.Match(collection[i].Value, pattern).Groups["href"].Value;
                         break;
                     case 7:
                         model.DownLoadStyle = this.filterHtml(collection[i].Value);
