@@ -3,7 +3,7 @@ using Xunit;
 
 namespace minenor.Tests
 {
-    /// <summary>Jobs 14, 15 and 16: the data layer on the database stand-in.</summary>
+    /// <summary>The data layer on the database stand-in.</summary>
     public class DalTests
     {
         public DalTests() { Helpers.FreshStart(); }

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace minenor.Tests
 {
-    /// <summary>Jobs 3, 5, 6, 8, 9, 10, 17, 18 and 19: searching and downloading from the site stand-in.</summary>
+    /// <summary>Searching and downloading from the site stand-in.</summary>
     public class SiteTests
     {
         private readonly string save = Helpers.FreshStart();

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace minenor.Tests
 {
-    /// <summary>Jobs 1, 2, 4, 11, 12, 13 and 20: the window and its panels.</summary>
+    /// <summary>The window and its panels.</summary>
     public class WindowTests
     {
         private readonly string save = Helpers.FreshStart();
